@@ -66,6 +66,8 @@ public class MusicManager : MonoBehaviour {
 	{
 		if(!MusicDisabled)
 			AS_Music.volume = Volume_Min;
+		else
+			AS_Music.volume=0;
 	}
 	
 	public void SetGameMusicInFG(bool IsStartOver)

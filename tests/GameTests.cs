@@ -30,6 +30,7 @@ public class GameTests
 		Assert.Equal("AudioSource: volume 0.5\n", Send("SetGameMusicInBG", null, "MusicManager"));
 		Send("UpdateMusicManager", "true", "MusicManager");
 		Assert.Equal("AudioSource: volume 0\n", Send("SetGameMusicInFG", "false", "MusicManager"));
+		Assert.StartsWith("AudioSource: volume 0\n", Send("Start", null, "MusicManager"));
 		Assert.Equal("AudioSource: stop\n", Send("StopGameMusic", null, "MusicManager"));
 	}
 
